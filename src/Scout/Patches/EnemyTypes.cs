@@ -32,12 +32,12 @@ namespace Scout.Patches
             {
                 if (spawnableEnemyWithRarity.enemyType != null && spawnableEnemyWithRarity.enemyType.enemyPrefab.GetComponent<DressGirlAI>())
                 {
-                    DressGirlAI Scoutz = spawnableEnemyWithRarity.enemyType.enemyPrefab.GetComponent<DressGirlAI>();
-                    if (Scoutz.gameObject.transform.Find("DressGirlModel") != null && Scoutz.gameObject.transform.Find("DressGirlModel").Find("basemesh") != null && Scoutz.gameObject.transform.Find("DressGirlModel").Find("basemesh").gameObject != null && Scoutz.gameObject.transform.Find("DressGirlModel").Find("basemesh").gameObject.GetComponent<SkinnedMeshRenderer>())
+                    DressGirlAI dressGirl = spawnableEnemyWithRarity.enemyType.enemyPrefab.GetComponent<DressGirlAI>();
+                    if (dressGirl.gameObject.transform.Find("DressGirlModel") != null && dressGirl.gameObject.transform.Find("DressGirlModel").Find("basemesh") != null && dressGirl.gameObject.transform.Find("DressGirlModel").Find("basemesh").gameObject != null && dressGirl.gameObject.transform.Find("DressGirlModel").Find("basemesh").gameObject.GetComponent<SkinnedMeshRenderer>())
                     {
                         // Only the renderer component is removed, so the girl's mesh object and
                         // bones stay. Destroy takes effect at the end of the frame.
-                        UnityEngine.Object.Destroy(Scoutz.gameObject.transform.Find("DressGirlModel").Find("basemesh").gameObject.GetComponent<SkinnedMeshRenderer>());
+                        UnityEngine.Object.Destroy(dressGirl.gameObject.transform.Find("DressGirlModel").Find("basemesh").gameObject.GetComponent<SkinnedMeshRenderer>());
                         // Parenting to the prefab, not to a live enemy, puts the model into every
                         // ghost spawned after this point.
                         ScoutModel.transform.SetParent(spawnableEnemyWithRarity.enemyType.enemyPrefab.transform, false);
